@@ -47,6 +47,9 @@ namespace SoftArtisans.OfficeWriter.ExcelWriter
             response.ContentType = "application/vnd.openxmlformats-officedocument.spreadsheetml.sheet";
             response.AddHeader("Content-Disposition", (openInExcel ? "attachment" : "inline") + "; filename=" + fileName);
             response.BinaryWrite(package.GetAsByteArray());
+            // Mono's End may not stop the page, so what it renders after is dropped.
+            response.Flush();
+            response.SuppressContent = true;
             response.End();
         }
     }
